@@ -1,0 +1,35 @@
+using System.CodeDom.Compiler;
+using System.Configuration;
+using System.Diagnostics;
+using System.Windows.Forms;
+
+namespace RememberWordAddIn.Properties
+{
+    [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "12.0.0.0")]
+    internal sealed class Settings : ApplicationSettingsBase
+    {
+        private static Settings defaultInstance = ((Settings)(ApplicationSettingsBase.Synchronized(new Settings())));
+        public static Settings Default
+        {
+            get
+            {
+                return defaultInstance;
+            }
+        }
+
+        [DebuggerNonUserCode]
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string SelectedLanguage
+        {
+            get
+            {
+                return ((string)(this["SelectedLanguage"]));
+            }
+            set
+            {
+                this["SelectedLanguage"] = value;
+            }
+        }
+    }
+}
