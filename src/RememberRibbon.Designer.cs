@@ -2,6 +2,11 @@ namespace RememberWordAddIn
 {
     partial class RememberRibbon : Microsoft.Office.Tools.Ribbon.RibbonBase
     {
+        public RememberRibbon()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Required designer variable.
         /// </summary>

@@ -25,7 +25,7 @@ namespace RememberWordAddIn.Helpers
                     }
                 },
                 {
-                    "zh", new Dictionary<string, string>
+                    "ja", new Dictionary<string, string>
                     {
                         { "ポーランドの強制収容所", "ナチス・ドイツの強制・絶滅収容所;ナチの強制・絶滅収容所;占領下ポーランドのナチス収容所;占領下ポーランドのドイツ収容所" },
                         { "ポーランドの絶滅収容所", "ナチス・ドイツの強制・絶滅収容所;ナチの強制・絶滅収容所;占領下ポーランドのナチス収容所;占領下ポーランドのドイツ収容所" },
