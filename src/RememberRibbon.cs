@@ -1,3 +1,4 @@
+using System;
 using System.Security;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Word;
@@ -26,14 +27,15 @@ namespace RememberWordAddIn
             {
                 // Any protection type other than none stops the analysis, because the analysis
                 // writes highlights into the document. Failures, including having no open
-                // document, are swallowed without a message.
+                // document, are shown in a message.
                 if (Globals.ThisAddIn.Application.ActiveDocument.ProtectionType != WdProtectionType.wdNoProtection)
                     MessageBox.Show("This document is read only or protected. For 'Remember Word Add-In' to work the document must be writeable and unprotected.");
                 else
                     Analyze();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -42,13 +44,20 @@ namespace RememberWordAddIn
             Microsoft.Office.Tools.CustomTaskPane taskPane = Globals.ThisAddIn.ShowTaskPane(Globals.ThisAddIn.Application.ActiveDocument);
 
             // The cast assumes the pane hosts a TaskPaneControl; a failed cast lands in the
-            // caller's empty catch.
+            // caller's catch.
             TaskPaneControl taskPaneControl = (TaskPaneControl)taskPane.Control;
 
-            // Screen updating is off only while the pane analyses the document.
+            // Screen updating is off only while the pane analyses the document, and comes back
+            // on when the analysis fails.
             Globals.ThisAddIn.ScreenUpdate(Globals.ThisAddIn.Application.ActiveDocument, false);
-            taskPaneControl.AnalyzeDocument();
-            Globals.ThisAddIn.ScreenUpdate(Globals.ThisAddIn.Application.ActiveDocument, true);
+            try
+            {
+                taskPaneControl.AnalyzeDocument();
+            }
+            finally
+            {
+                Globals.ThisAddIn.ScreenUpdate(Globals.ThisAddIn.Application.ActiveDocument, true);
+            }
         }
 
         private void btnClearHighlights_Click(object sender, RibbonControlEventArgs e)
@@ -58,8 +67,9 @@ namespace RememberWordAddIn
                 if (Globals.ThisAddIn.Application.ActiveDocument != null)
                     DocumentAnalyzer.ClearAllHighlights(Globals.ThisAddIn.Application.ActiveDocument);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
         }

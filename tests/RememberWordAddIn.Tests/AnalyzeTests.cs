@@ -23,6 +23,24 @@ namespace RememberWordAddIn.Tests
             return Host.Find<ListBox>(addIn.CustomTaskPanes.Single().Control, "lstResults");
         }
 
+        /// <summary>
+        /// Picks the first hit and one of its suggestions in the pane, and applies it.
+        /// </summary>
+        private static void ApplySuggestion(AddInBase addIn, int suggestion)
+        {
+            Control pane = addIn.CustomTaskPanes.Single().Control;
+
+            using (Form form = new Form())
+            {
+                form.Controls.Add(pane);
+                form.Show();
+                Results(addIn).SelectedIndex = 0;
+                Host.Find<ListBox>(pane, "lstSuggestions").SelectedIndex = suggestion;
+                Host.Find<Button>(pane, "btnApply").PerformClick();
+                form.Controls.Remove(pane);
+            }
+        }
+
         [Fact]
         public void Analyze_ListsAndMarksHits_AndARerunKeepsNoMarkForAPhraseThatIsGone()
         {
@@ -52,21 +70,36 @@ namespace RememberWordAddIn.Tests
             AddInBase addIn = Host.Open(English, "A Polish death camp.", "A Polish extermination center.");
             Document document = addIn.Application.ActiveDocument;
             Host.Click(addIn, "btnAnalyze");
-            Control pane = addIn.CustomTaskPanes.Single().Control;
 
-            using (Form form = new Form())
-            {
-                form.Controls.Add(pane);
-                form.Show();
-                Results(addIn).SelectedIndex = 0;
-                Host.Find<ListBox>(pane, "lstSuggestions").SelectedIndex = 2;
-                Host.Find<Button>(pane, "btnApply").PerformClick();
+            ApplySuggestion(addIn, 2);
 
-                Assert.Equal(new[] { "Polish extermination center" }, Results(addIn).Items.Cast<AnalysisResult>().Select(result => result.Text));
-            }
-
+            Assert.Equal(new[] { "Polish extermination center" }, Results(addIn).Items.Cast<AnalysisResult>().Select(result => result.Text));
             Assert.Equal("A German camp in occupied Poland.\rA Polish extermination center.\r", document.Text);
             Assert.Equal(new[] { "Polish extermination center" }, Host.Marked(document));
+        }
+
+        [Theory]
+        [InlineData(1031, "Ein Polnisches Todeslager.")]
+        [InlineData(1040, "Un campo della morte polacco.")]
+        public void ApplyingTheFirstSuggestion_LeavesNoListedPhrase(int language, string text)
+        {
+            AddInBase addIn = Host.Open((WdLanguageID)language, text);
+            Host.Click(addIn, "btnAnalyze");
+
+            ApplySuggestion(addIn, 0);
+
+            Assert.Empty(DocumentAnalyzer.GetResults(addIn.Application.ActiveDocument));
+        }
+
+        [Fact]
+        public void AnalysisThatFails_TurnsScreenUpdatingBackOn()
+        {
+            // Word's "no proofing" language has no culture, so the language lookup throws.
+            AddInBase addIn = Host.Open((WdLanguageID)1024, "A Polish death camp.");
+
+            Host.ClickAndCloseMessages(addIn, "btnAnalyze");
+
+            Assert.True(addIn.Application.ScreenUpdating);
         }
 
         [Theory]

@@ -26,6 +26,27 @@ namespace RememberWordAddIn.Tests
                 .OfType<RibbonButton>().Single(button => button.Name == buttonName).PerformClick();
         }
 
+        /// <summary>
+        /// Clicks the button and closes each message box that it shows.
+        /// </summary>
+        public static void ClickAndCloseMessages(AddInBase addIn, string buttonName)
+        {
+            System.EventHandler close = (sender, e) =>
+            {
+                foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToArray())
+                    form.Close();
+            };
+            System.Windows.Forms.Application.Idle += close;
+            try
+            {
+                Click(addIn, buttonName);
+            }
+            finally
+            {
+                System.Windows.Forms.Application.Idle -= close;
+            }
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();

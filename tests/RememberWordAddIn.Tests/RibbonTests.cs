@@ -45,12 +45,12 @@ namespace RememberWordAddIn.Tests
         }
 
         [Fact]
-        public void ButtonsWithoutADocument_DoNothing()
+        public void ButtonsWithoutADocument_OpenNoPane()
         {
             AddInBase addIn = WordHost.Program.LoadAddIn(new Microsoft.Office.Interop.Word.Application());
 
-            Host.Click(addIn, "btnClearHighlights");
-            Host.Click(addIn, "btnAnalyze");
+            Host.ClickAndCloseMessages(addIn, "btnClearHighlights");
+            Host.ClickAndCloseMessages(addIn, "btnAnalyze");
 
             Assert.Empty(addIn.CustomTaskPanes);
         }
