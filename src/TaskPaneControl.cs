@@ -49,7 +49,7 @@ namespace RememberWordAddIn
             {
                 // The suggestion takes the hit's place, so the mark on it goes too.
                 result.Range.Text = suggestion;
-                DocumentAnalyzer.ClearHiglight(result.Range);
+                DocumentAnalyzer.ClearHighlight(result.Range);
                 lstResults.Items.Remove(result);
                 lstSuggestions.Items.Clear();
             }

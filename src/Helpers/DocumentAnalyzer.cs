@@ -138,7 +138,7 @@ namespace RememberWordAddIn.Helpers
             while (searchRange.Find.Found)
             {
                 Microsoft.Office.Interop.Word.Range resultRange = document.Range(searchRange.Start, searchRange.End);
-                ClearHiglight(resultRange);
+                ClearHighlight(resultRange);
                 
                 searchRange.Find.Execute();
             }
@@ -154,7 +154,7 @@ namespace RememberWordAddIn.Helpers
             range.Font.Underline = Microsoft.Office.Interop.Word.WdUnderline.wdUnderlineWavy;
         }
 
-        public static void ClearHiglight(Microsoft.Office.Interop.Word.Range range)
+        public static void ClearHighlight(Microsoft.Office.Interop.Word.Range range)
         {
             // Only the underline is removed; the red underline colour is left as it is.
             range.Font.Underline = Microsoft.Office.Interop.Word.WdUnderline.wdUnderlineNone;
