@@ -65,7 +65,7 @@ namespace RememberWordAddIn.Helpers
         
         public static List<AnalysisResult> GetResults(Microsoft.Office.Interop.Word.Document document)
         {
-            bool selectedLanguageNotFound = false;
+            bool languageDetected = false;
             // Old marks are removed first, so a rerun does not keep underlines for phrases no
             // longer present.
             ClearAllHighlights(document);
@@ -76,7 +76,7 @@ namespace RememberWordAddIn.Helpers
 
             if (string.IsNullOrWhiteSpace(selectedLanguageName))
             {
-                selectedLanguageNotFound = true;
+                languageDetected = true;
                 int id = DetectLanguageId(Globals.ThisAddIn.Application.ActiveDocument);
 
                 // The sentinel means no language ID could be read, so the user interface culture
@@ -95,7 +95,7 @@ namespace RememberWordAddIn.Helpers
             // English runs as a fallback when no list matched the language name, or when the
             // language was detected rather than chosen and is not English. A chosen non-English
             // language that is found skips English.
-            if (selectedLanguage == null  || (!(selectedLanguageName == "en") && selectedLanguageNotFound != false))
+            if (selectedLanguage == null || (selectedLanguageName != "en" && languageDetected))
             {
                 selectedLanguage = Constants.Languages["en"];
                 results.AddRange(GetResults(document, selectedLanguage));
